@@ -448,7 +448,7 @@ public class Panel_ui_3_package : MonoBehaviour {
 			elementScripts[i].SetInfo(i,tableIndex_daoju);
 		}
 
-		if(elementScripts.Length==0){
+		if(objIndex==0 && GameDataManager.gameData_getbag.Count==0){
 			label_noDaoju.gameObject.SetActive(true);
 		}
 		

@@ -297,6 +297,9 @@ public class GameTests : IDisposable
 		Assert.Empty((JArray)server.bag["items"]);
 		Assert.Equal("暂时没有道具", Text("NoDaoju_Label"));
 		Assert.Equal(new[] { "", "", "", "", "", "" }, Texts("Name_Label"));
+		Click("CheckZhuangbei_Button");
+		Click("CheckDaoju_Button");
+		Assert.Equal("暂时没有道具", Text("NoDaoju_Label"));
 	}
 
 	[Fact]
