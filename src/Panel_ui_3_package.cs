@@ -197,8 +197,8 @@ public class Panel_ui_3_package : MonoBehaviour {
 		
 		btn_close=transform.Find("Info_1_Sprite").Find("Close_Button").GetComponent<UIButton>();
 
-		EventDelegate enent_close=new EventDelegate(this,"ClickBtn_close");
-		btn_close.onClick.Add(enent_close);
+		EventDelegate event_close=new EventDelegate(this,"ClickBtn_close");
+		btn_close.onClick.Add(event_close);
 
 		EventDelegate event_checkDaoju=new EventDelegate(this,"ClickBtn_checkDaoju");
 		btn_checkDaoju.onClick.Add(event_checkDaoju);
