@@ -602,8 +602,7 @@ public class Panel_ui_3_package : MonoBehaviour {
 		
 		int spaceY_element=90;
 		//-UI
-		GameObject[] uiElements= new GameObject[totalElmentAmount_zhuangbei];
-		uiElements=UIRootManager.GetInstance().SetScrollViewElements(scroll_zhuangbei_prefab,scroll_zhuangbei_prefab_parent,scroll_zhuangbei_scrollView_parent,totalElmentAmount_zhuangbei,spaceY_element);
+		GameObject[] uiElements=UIRootManager.GetInstance().SetScrollViewElements(scroll_zhuangbei_prefab,scroll_zhuangbei_prefab_parent,scroll_zhuangbei_scrollView_parent,totalElmentAmount_zhuangbei,spaceY_element);
 		
 		elementScripts_zhuangbei = new Panel_ui_3_zhuangbeiElement[totalElmentAmount_zhuangbei];
 		for (int i = 0; i < totalElmentAmount_zhuangbei; i++) {
