@@ -14,9 +14,9 @@ public class GameStartNamePanelManager : MonoBehaviour {
 
 		btn_Enter = transform.Find ("Skip_Button").GetComponent <UIButton> ();
 
-		EventDelegate btn_Skip_Button = new EventDelegate (this, "ClickBtn_Enter");
+		EventDelegate event_Enter = new EventDelegate (this, "ClickBtn_Enter");
 
-		btn_Enter.onClick.Add (btn_Skip_Button);
+		btn_Enter.onClick.Add (event_Enter);
 
 	}
 

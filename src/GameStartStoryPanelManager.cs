@@ -12,9 +12,9 @@ public class GameStartStoryPanelManager : MonoBehaviour {
 
 		btn_Skip = transform.Find ("Skip_Button").GetComponent <UIButton> ();
 
-		EventDelegate btn_Skip_Button = new EventDelegate (this, "ClickBtn_Skip");
+		EventDelegate event_Skip = new EventDelegate (this, "ClickBtn_Skip");
 
-		btn_Skip.onClick.Add (btn_Skip_Button);
+		btn_Skip.onClick.Add (event_Skip);
 
 	}
 
